@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class GameController : MonoBehaviour
+{
+
+    public bool playing;
+
+    public void ContinuePlay()
+    {
+        playing = true;
+    }
+}
