@@ -53,9 +53,7 @@ public class ThinkingController : MonoBehaviour
     }
     private Tween TweenColor(SpriteRenderer sprite, Color color, float delay){
 
-        Tween tween = DOTween.To(()=> sprite.color, x => sprite.color = x, color, stepDuration);
-
-        return tween;
+        return DOTween.To(()=> sprite.color, x => sprite.color = x, color, stepDuration);
     }
 
 
